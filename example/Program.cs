@@ -59,6 +59,8 @@ public static class Program {
 
 	static void Main (string[] args) {
 		scorere s = BoatLevel ();
+		if (args.Length > 0)
+			s.url = args[0];
 		for (int i = 0; i < 3; i++) {
 			Drive (s, 25);
 			Show (s);
@@ -66,6 +68,6 @@ public static class Program {
 		s.usernameif.text = "Player One";
 		GameObject.Frame (KeyCode.Return);
 		GameObject.Frame ();
-		Console.WriteLine ("Return sends the name {0} and the score {1}", s.username, s.scoremain);
+		Console.WriteLine ("Return sends the name {0} and the score {1} to {2}", s.username, s.scoremain, s.url);
 	}
 }

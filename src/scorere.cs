@@ -17,7 +17,7 @@ public class scorere : MonoBehaviour {
 	public double totsc;
 	public Text usertext;
 	public string username;
-	public string url;
+	public string url="http://scores.example";
 	public InputField usernameif;
 	private string username1;
 	public bool offon;
@@ -72,10 +72,10 @@ public class scorere : MonoBehaviour {
 			username=usernameif.text;
 			// Escaping keeps spaces and slashes in the name from breaking the path.
 			string usernamepath = System.Uri.EscapeDataString(username);
-			string nextuser = "http://scores.example/add/"+usernamepath;
+			string nextuser = url+"/add/"+usernamepath;
 			WWW w= new WWW(nextuser);
 			// Score is appended straight after the name with no separator.
-			string finalstring="http://scores.example/update/"+usernamepath+scoremain;
+			string finalstring=url+"/update/"+usernamepath+scoremain;
 			WWW ww= new WWW(finalstring);
 		}
 		// Time counts down even while paused here, since timeScale is not changed.

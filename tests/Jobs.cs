@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -64,5 +67,31 @@ public class Jobs {
 		Assert.Equal (0, Time.timeScale);
 		Assert.Equal ("LEVEL COMPLETED\nScore:" + ((double)(s.st + 54)).ToString ("0"), s.board.text);
 		Assert.True (s.conbut.activeSelf && s.inputf.activeSelf);
+	}
+
+	[Fact]
+	public void ReturnSendsNameAndScoreToTheServer () {
+		TcpListener probe = new TcpListener (IPAddress.Loopback, 0);
+		probe.Start ();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop ();
+		using HttpListener server = new HttpListener ();
+		server.Prefixes.Add ("http://127.0.0.1:" + port + "/");
+		server.Start ();
+		List<string> seen = new List<string> ();
+		Task.Run (() => {
+			for (int i = 0; i < 2; i++) {
+				HttpListenerContext c = server.GetContext ();
+				seen.Add (c.Request.RawUrl);
+				c.Response.Close ();
+			}
+		});
+		scorere s = Program.BoatLevel ();
+		s.url = "http://127.0.0.1:" + port;
+		Program.Drive (s, 50);
+		s.usernameif.text = "Ann Lee";
+		GameObject.Frame (KeyCode.Return);
+		GameObject.Frame ();
+		Assert.Equal (new[] { "/add/Ann%20Lee", "/update/Ann%20Lee6" }, seen);
 	}
 }
