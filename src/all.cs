@@ -33,7 +33,7 @@ public class all : MonoBehaviour {
 	}	
 	public void intro()
 	{
-		// Unlike mainmenu, this leaves timeScale as it is, so a paused caller stays paused.
+		Time.timeScale = 1f;
 		Application.LoadLevel (2);
 	}
 	public void continueo(){

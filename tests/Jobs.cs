@@ -38,6 +38,28 @@ public class Jobs {
 	static void Near (double expected, double actual) { Assert.Equal (expected, actual, 3); }
 
 	[Fact]
+	public void SceneButtonsLoadTheirScenes () {
+		all a = Make<all> ();
+		menu m = Make<menu> ();
+		restart r = Make<restart> ();
+		var buttons = new (Action, int)[] { (a.startgameontime, 4), (a.continurgame, 9), (a.train2, 14), (a.tra, 13), (a.train1, 12), (a.finals, 15),
+			(a.conbut, 10), (a.intro, 2), (a.continueo, 11), (a.maingame, 3), (a.mainmenu, 2), (a.skip, 8),
+			(m.startgame, 6), (m.leaderboard, 7), (r.erestart, 4), (r.mainmenu, 2) };
+		foreach (var (press, level) in buttons) {
+			Time.timeScale = 0;
+			press ();
+			Assert.Equal (level, Application.loadedLevel);
+			if (press.Target == a)
+				Assert.Equal (1, Time.timeScale);
+		}
+		foreach (Action exit in new Action[] { a.axit, m.exit1, r.exit }) {
+			Application.isPlaying = true;
+			exit ();
+			Assert.False (Application.isPlaying);
+		}
+	}
+
+	[Fact]
 	public void DrivingMovesAlongTheFacingAndTurns () {
 		movement car = Make<movement> ();
 		movementcam drift = Make<movementcam> ();
@@ -59,6 +81,88 @@ public class Jobs {
 	}
 
 	[Fact]
+	public void AnimationFollowsKeysAndFire () {
+		Animator walk = Make<Animator> ();
+		walk.gameObject.AddComponent<anima> ();
+		walk.SetBool ("idle", true);
+		GameObject.Frame (KeyCode.A);
+		Assert.True (walk.GetBool ("left"));
+		Assert.False (walk.GetBool ("right") || walk.GetBool ("idle"));
+		GameObject.Frame (KeyCode.RightArrow);
+		Assert.True (walk.GetBool ("right"));
+		Assert.False (walk.GetBool ("left"));
+		Animator gun = Make<Animator> ();
+		gun.gameObject.AddComponent<shootanimscript> ();
+		GameObject.Frame (KeyCode.Mouse0);
+		Assert.True (gun.GetBool ("shoot"));
+		Assert.False (gun.GetBool ("idle"));
+		GameObject.Frame (KeyCode.Mouse0);
+		Assert.False (gun.GetBool ("shoot"));
+		Assert.True (gun.GetBool ("idle"));
+	}
+
+	[Fact]
+	public void ShootingSpawnsBulletsThatFly () {
+		GameObject bullet = new GameObject ();
+		bullet.AddComponent<bulletmove> ();
+		GameObject.scene.Remove (bullet);
+		playershoot gun = Make<playershoot> ();
+		gun.so = bullet;
+		gun.sp = new GameObject ();
+		gun.sp.transform.position = new Vector3 (1, 2, 3);
+		gun.sp.transform.Rotate (Vector3.up, 90);
+		Frames (2, KeyCode.Mouse0);
+		GameObject shot = GameObject.scene.Single (g => g.GetComponent<bulletmove> () != null);
+		Near (1, Facing (shot.transform).x);
+		Vector3 from = shot.transform.position;
+		Near (3, from.z);
+		Frames (50);
+		Near (from.x + 70, shot.transform.position.x);
+		shot.GetComponent<bulletmove> ().timein = 901;
+		GameObject.Frame ();
+		Assert.DoesNotContain (shot, GameObject.scene);
+
+		bulletspeed fast = Make<bulletspeed> ();
+		GameObject ammo = new GameObject ();
+		ammo.tag = "ammo";
+		GameObject.scene.Remove (ammo);
+		pointman man = Make<pointman> ();
+		man.so = ammo;
+		man.sp = gun.sp;
+		Frames (20);
+		Near (100 * 20 * Time.frameTime, fast.transform.position.z);
+		Assert.Equal (2, GameObject.scene.Count (g => g.CompareTag ("ammo")));
+	}
+
+	[Fact]
+	public void TurretEasesTowardANearPlayerOnly () {
+		rota turret = Make<rota> ();
+		turret.player = new GameObject ().transform;
+		turret.player.position = new Vector3 (300, 0, 0);
+		GameObject.Frame ();
+		Near (0, Facing (turret).x);
+		turret.player.position = new Vector3 (100, 0, 0);
+		GameObject.Frame ();
+		Assert.InRange (Facing (turret).x, 0.05f, 0.5f);
+		Frames (100);
+		Near (1, Facing (turret).x);
+	}
+
+	[Fact]
+	public void EnemySwapsForWreckOnSecondHit () {
+		damage enemy = Make<damage> ();
+		enemy.ak = new GameObject ();
+		enemy.explose = new GameObject ();
+		enemy.gg = Off ();
+		Hit (enemy);
+		Assert.True (enemy.ak.activeSelf);
+		Assert.False (enemy.gg.activeSelf);
+		Hit (enemy);
+		Assert.False (enemy.ak.activeSelf || enemy.explose.activeSelf);
+		Assert.True (enemy.gg.activeSelf);
+	}
+
+	[Fact]
 	public void BoatLevelScoresCoinsAndCompletes () {
 		scorere s = Program.BoatLevel ();
 		Program.Drive (s, 50);
@@ -67,6 +171,33 @@ public class Jobs {
 		Assert.Equal (0, Time.timeScale);
 		Assert.Equal ("LEVEL COMPLETED\nScore:" + ((double)(s.st + 54)).ToString ("0"), s.board.text);
 		Assert.True (s.conbut.activeSelf && s.inputf.activeSelf);
+	}
+
+	[Fact]
+	public void BoatLevelPausesFallsAndSinks () {
+		scorere s = Program.BoatLevel ();
+		GameObject.Frame (KeyCode.Escape);
+		Assert.Equal ("PAUSE", s.board.text);
+		Assert.True (s.continuegame.activeSelf && s.butt.activeSelf);
+		Assert.False (s.player.activeSelf);
+		s.continuebuttmore ();
+		Assert.Equal ("", s.board.text);
+		Assert.False (s.continuegame.activeSelf || s.butt.activeSelf);
+		Assert.True (s.player.activeSelf);
+		s.scoremain = 3;
+		Hit (s, "fall");
+		Assert.Equal (0, s.scoremain);
+		Assert.True (s.butt1.activeSelf);
+		Assert.False (s.player.activeSelf);
+		s.continuebuttmore ();
+		s.st = 3.2f;
+		Frames (50);
+		Assert.Equal ("Time left :2", s.a.text);
+		Assert.True (s.boat.activeSelf);
+		Frames (150);
+		Assert.False (s.boat.activeSelf);
+		Assert.True (s.butt2.activeSelf);
+		Assert.StartsWith ("Oh!You were too late", s.board.text);
 	}
 
 	[Fact]
@@ -93,5 +224,189 @@ public class Jobs {
 		GameObject.Frame (KeyCode.Return);
 		GameObject.Frame ();
 		Assert.Equal (new[] { "/add/Ann%20Lee", "/update/Ann%20Lee6" }, seen);
+	}
+
+	static health HealthLevel () {
+		health h = Make<health> ();
+		h.greenometergameobject = Make<Image> ().gameObject;
+		h.healthbar = Make<Image> ().gameObject;
+		h.kaka = Off ();
+		h.cam = Off ();
+		h.b1 = Off ();
+		h.b2 = Off ();
+		h.b3 = Off ();
+		h.deathr = Make<Text> ();
+		h.player = new GameObject ();
+		h.boat = new GameObject ();
+		GameObject.Frame ();
+		return h;
+	}
+
+	[Fact]
+	public void HealthPickupsFillTheMeterToComplete () {
+		health h = HealthLevel ();
+		Image meter = h.greenometergameobject.GetComponent<Image> ();
+		GameObject pickup = Hit (h, "green");
+		Hit (h);
+		Assert.Equal (0.03125f, meter.fillAmount);
+		Assert.Equal (3 - 2 * 0.03125f, h.healthp);
+		Assert.DoesNotContain (pickup, GameObject.scene);
+		for (int i = 1; i < 32; i++)
+			Hit (h, "green");
+		GameObject.Frame ();
+		Assert.True (h.kaka.activeSelf);
+		Assert.StartsWith ("Level Completed", h.deathr.text);
+	}
+
+	[Fact]
+	public void HealthPausesResumesAndAnEmptyBarKills () {
+		health h = HealthLevel ();
+		GameObject.Frame (KeyCode.Escape);
+		GameObject.Frame ();
+		Assert.Equal (0, Time.timeScale);
+		Assert.True (h.b1.activeSelf && h.b2.activeSelf);
+		GameObject.Frame (KeyCode.P);
+		GameObject.Frame ();
+		Assert.Equal (1, Time.timeScale);
+		Assert.False (h.b1.activeSelf || h.b3.activeSelf);
+		h.healthp = 0.03125f;
+		Hit (h);
+		Frames (2);
+		Assert.DoesNotContain (h.player, GameObject.scene);
+		Assert.DoesNotContain (h.boat, GameObject.scene);
+		Assert.True (h.cam.activeSelf && h.b1.activeSelf && h.b3.activeSelf);
+		Assert.StartsWith ("Oh!! Try to dodge", h.deathr.text);
+	}
+
+	[Fact]
+	public void HitCounterCountsShipsOnly () {
+		score counter = Make<score> ();
+		counter.countt = Make<Text> ();
+		GameObject.Frame ();
+		Assert.Equal ("HITS :0", counter.countt.text);
+		Hit (counter, "ship");
+		Hit (counter, "rock");
+		GameObject.Frame ();
+		Assert.Equal ("HITS :1", counter.countt.text);
+	}
+
+	[Fact]
+	public void CaptureZoneFillsTheBarAndScores () {
+		pointer zone = Make<pointer> ();
+		Image fill = Make<Image> ();
+		fill.fillAmount = 0;
+		bar b = fill.gameObject.AddComponent<bar> ();
+		b.g = zone.gameObject;
+		zone.ga = b.gameObject;
+		b.game = Off ();
+		GameObject.Frame ();
+		zone.gameObject.SendMessage ("OnTriggerEnter");
+		Time.frameCount = 0;
+		GameObject.Frame ();
+		Assert.True (b.game.activeSelf);
+		Near (0.002, fill.fillAmount);
+		zone.gameObject.SendMessage ("OnTriggerExit");
+		GameObject.Frame ();
+		Assert.False (b.game.activeSelf);
+		zone.gameObject.SendMessage ("OnTriggerEnter");
+		Time.frameCount = 499;
+		GameObject.Frame ();
+		Assert.Equal (1, b.score);
+		Assert.False (b.game.activeSelf);
+		Assert.Equal (0, fill.fillAmount);
+		GameObject.Frame ();
+		Assert.False (zone.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void SceneTriggersLoadAndFreeze () {
+		Hit (Make<deathme> ());
+		Assert.Equal (12, Application.loadedLevel);
+		Hit (Make<deathme2> ());
+		Assert.Equal (13, Application.loadedLevel);
+		green exit = Make<green> ();
+		Time.timeScale = 0;
+		GameObject.Frame ();
+		Assert.Equal (1, Time.timeScale);
+		Hit (exit, "rock");
+		Assert.Equal (13, Application.loadedLevel);
+		Hit (exit, "sensor");
+		Assert.Equal (0, Application.loadedLevel);
+		train1 done = Make<train1> ();
+		done.t = Make<Text> ();
+		done.b = Off ();
+		Hit (done);
+		Assert.Equal (done.a, done.t.text);
+		Assert.True (done.b.activeSelf);
+		Assert.Equal (0, Time.timeScale);
+	}
+
+	[Fact]
+	public void TimersWaitForGameTime () {
+		timereete alarm = Make<timereete> ();
+		alarm.a = 1;
+		alarm.ala = Off ();
+		timescript next = Make<timescript> ();
+		next.a = 1;
+		next.level = 5;
+		Frames (50);
+		Time.timeScale = 0;
+		Frames (10);
+		Assert.False (alarm.ala.activeSelf);
+		Assert.NotEqual (5, Application.loadedLevel);
+		Time.timeScale = 1;
+		Frames (2);
+		Assert.True (alarm.ala.activeSelf);
+		Assert.Equal (5, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void VisibilitySwapsWhileAKeyIsHeld () {
+		invis1 v = Make<invis1> ();
+		v.a = Off ();
+		v.b = Off ();
+		v.c = new GameObject ();
+		v.d = new GameObject ();
+		foreach (KeyCode key in new[] { KeyCode.UpArrow, KeyCode.W, KeyCode.DownArrow, KeyCode.S }) {
+			GameObject.Frame (key);
+			Assert.True (v.a.activeSelf && v.b.activeSelf);
+			Assert.False (v.c.activeSelf || v.d.activeSelf);
+			GameObject.Frame ();
+			Assert.False (v.a.activeSelf || v.b.activeSelf);
+			Assert.True (v.c.activeSelf && v.d.activeSelf);
+		}
+		GameObject.Frame (KeyCode.W);
+		destruct d = Make<destruct> ();
+		d.a = v.a;
+		d.b = v.b;
+		d.dest ();
+		Assert.False (v.a.activeSelf || v.b.activeSelf);
+	}
+
+	[Fact]
+	public void MoviesPlayWhereTheyShow () {
+		RawImage screen = Make<RawImage> ();
+		guiv g = screen.gameObject.AddComponent<guiv> ();
+		g.m = new MovieTexture ();
+		Renderer r = Make<Renderer> ();
+		r.material.mainTexture = new MovieTexture ();
+		r.gameObject.AddComponent<video> ();
+		GameObject.Frame ();
+		Assert.Same (g.m, screen.texture);
+		Assert.True (g.m.isPlaying);
+		Assert.True (((MovieTexture)r.material.mainTexture).isPlaying);
+	}
+
+	[Fact]
+	public void FishClickKicksAndPlaysTheSecondSound () {
+		Rigidbody fish = Make<Rigidbody> ();
+		AudioSource first = fish.gameObject.AddComponent<AudioSource> ();
+		AudioSource second = fish.gameObject.AddComponent<AudioSource> ();
+		fish.gameObject.AddComponent<iwasiRigid> ();
+		fish.gameObject.SendMessage ("OnMouseDown");
+		Near (5, fish.velocity.y);
+		Near (2, fish.velocity.z);
+		Assert.False (first.isPlaying);
+		Assert.True (second.isPlaying);
 	}
 }
