@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public static class Program {
-	static GameObject Hidden () {
+	public static GameObject Hidden () {
 		GameObject g = new GameObject ();
 		g.SetActive (false);
 		return g;

@@ -18,11 +18,6 @@ public class Jobs {
 	}
 
 	static T Make<T> () where T : Component, new() { return new GameObject ().AddComponent<T> (); }
-	static GameObject Off () {
-		GameObject g = new GameObject ();
-		g.SetActive (false);
-		return g;
-	}
 	static void Frames (int n, params KeyCode[] held) {
 		for (int i = 0; i < n; i++)
 			GameObject.Frame (held);
@@ -153,7 +148,7 @@ public class Jobs {
 		damage enemy = Make<damage> ();
 		enemy.ak = new GameObject ();
 		enemy.explose = new GameObject ();
-		enemy.gg = Off ();
+		enemy.gg = Program.Hidden ();
 		Hit (enemy);
 		Assert.True (enemy.ak.activeSelf);
 		Assert.False (enemy.gg.activeSelf);
@@ -230,11 +225,11 @@ public class Jobs {
 		health h = Make<health> ();
 		h.greenometergameobject = Make<Image> ().gameObject;
 		h.healthbar = Make<Image> ().gameObject;
-		h.kaka = Off ();
-		h.cam = Off ();
-		h.b1 = Off ();
-		h.b2 = Off ();
-		h.b3 = Off ();
+		h.kaka = Program.Hidden ();
+		h.cam = Program.Hidden ();
+		h.b1 = Program.Hidden ();
+		h.b2 = Program.Hidden ();
+		h.b3 = Program.Hidden ();
 		h.deathr = Make<Text> ();
 		h.player = new GameObject ();
 		h.boat = new GameObject ();
@@ -298,7 +293,7 @@ public class Jobs {
 		bar b = fill.gameObject.AddComponent<bar> ();
 		b.g = zone.gameObject;
 		zone.ga = b.gameObject;
-		b.game = Off ();
+		b.game = Program.Hidden ();
 		GameObject.Frame ();
 		zone.gameObject.SendMessage ("OnTriggerEnter");
 		Time.frameCount = 0;
@@ -334,7 +329,7 @@ public class Jobs {
 		Assert.Equal (0, Application.loadedLevel);
 		train1 done = Make<train1> ();
 		done.t = Make<Text> ();
-		done.b = Off ();
+		done.b = Program.Hidden ();
 		Hit (done);
 		Assert.Equal (done.a, done.t.text);
 		Assert.True (done.b.activeSelf);
@@ -345,7 +340,7 @@ public class Jobs {
 	public void TimersWaitForGameTime () {
 		timereete alarm = Make<timereete> ();
 		alarm.a = 1;
-		alarm.ala = Off ();
+		alarm.ala = Program.Hidden ();
 		timescript next = Make<timescript> ();
 		next.a = 1;
 		next.level = 5;
@@ -363,8 +358,8 @@ public class Jobs {
 	[Fact]
 	public void VisibilitySwapsWhileAKeyIsHeld () {
 		invis1 v = Make<invis1> ();
-		v.a = Off ();
-		v.b = Off ();
+		v.a = Program.Hidden ();
+		v.b = Program.Hidden ();
 		v.c = new GameObject ();
 		v.d = new GameObject ();
 		foreach (KeyCode key in new[] { KeyCode.UpArrow, KeyCode.W, KeyCode.DownArrow, KeyCode.S }) {
