@@ -20,9 +20,7 @@ void Start () {
 	void Update () {
 		if (point.raise) {
 			game.SetActive(true);
-			// Fill grows with the global frame count, not time since raise began, so it may
-			// already be full.
-			image.fillAmount = (float) Time.frameCount*0.002f;
+			image.fillAmount += 0.002f;
 		}
 		if(point.raise==false){
 				game.SetActive(false);

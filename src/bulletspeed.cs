@@ -5,8 +5,7 @@ public class bulletspeed : MonoBehaviour {
 	void Update () {
 		timein--;
 		transform.Translate (Vector3.forward * Time.deltaTime * 100);
-		// Starting at 1000 and decreasing, timein never reaches 100000.
-		if (timein == 100000) {
+		if (timein == 100) {
 						Destroy (gameObject);
 				}
 	}

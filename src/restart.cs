@@ -4,7 +4,7 @@ public class restart : MonoBehaviour {
 
 	public void erestart()
 	{
-		// Restart loads scene 4 without resetting timeScale.
+		Time.timeScale = 1f;
 		Application.LoadLevel (4);
 
 	}
@@ -16,6 +16,7 @@ public class restart : MonoBehaviour {
 
 	public void mainmenu()
 	{
+		Time.timeScale = 1f;
 		Application.LoadLevel (2);
 	}
 }

@@ -47,7 +47,7 @@ public class scorere : MonoBehaviour {
 			inputf.SetActive(true);
 			// Trigger callbacks run once, so the Return key is seldom seen here.
 			if(Input.GetKeyUp(KeyCode.Return)){
-				username=usertext.ToString();
+				username=usertext.text;
 			}
 
 			// Clamp comes after totsc is computed, so a negative st can lower the score.
@@ -78,7 +78,6 @@ public class scorere : MonoBehaviour {
 			string finalstring=url+"/update/"+usernamepath+scoremain;
 			WWW ww= new WWW(finalstring);
 		}
-		// Time counts down even while paused here, since timeScale is not changed.
 		st = st - Time.deltaTime;
 		a.text = "Time left :" + st.ToString ("0");
 		// Once time runs out this block repeats every frame with st held at 0.
@@ -98,16 +97,16 @@ public class scorere : MonoBehaviour {
 			butt1.SetActive(true);
 			butt2.SetActive(true);
 			player.SetActive(false);
-			// Self-assignment; the clock keeps running while paused.
-			st = st;
+			Time.timeScale=0;
 			continuegame.SetActive(true);
 		}
 	}
 
 	/// <summary>
-	/// Hides the pause panel and re-enables the player.
+	/// Hides the pause panel, re-enables the player and restarts the clock.
 	/// </summary>
 	public void continuebuttmore(){
+		Time.timeScale=1;
 		board.text=string.Empty;
 		butt.SetActive (false);
 		butt1.SetActive (false);

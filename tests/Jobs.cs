@@ -44,7 +44,7 @@ public class Jobs {
 			Time.timeScale = 0;
 			press ();
 			Assert.Equal (level, Application.loadedLevel);
-			if (press.Target == a)
+			if (press.Target != m)
 				Assert.Equal (1, Time.timeScale);
 		}
 		foreach (Action exit in new Action[] { a.axit, m.exit1, r.exit }) {
@@ -127,6 +127,9 @@ public class Jobs {
 		Frames (20);
 		Near (100 * 20 * Time.frameTime, fast.transform.position.z);
 		Assert.Equal (2, GameObject.scene.Count (g => g.CompareTag ("ammo")));
+		fast.timein = 101;
+		GameObject.Frame ();
+		Assert.DoesNotContain (fast.gameObject, GameObject.scene);
 	}
 
 	[Fact]
@@ -171,7 +174,12 @@ public class Jobs {
 	[Fact]
 	public void BoatLevelPausesFallsAndSinks () {
 		scorere s = Program.BoatLevel ();
+		// A scene may give scorere a player apart from its own object, so it still runs while the player is off.
+		s.player = new GameObject ();
 		GameObject.Frame (KeyCode.Escape);
+		float left = s.st;
+		Frames (50);
+		Assert.Equal (left, s.st);
 		Assert.Equal ("PAUSE", s.board.text);
 		Assert.True (s.continuegame.activeSelf && s.butt.activeSelf);
 		Assert.False (s.player.activeSelf);
@@ -295,8 +303,8 @@ public class Jobs {
 		zone.ga = b.gameObject;
 		b.game = Program.Hidden ();
 		GameObject.Frame ();
+		Frames (600);
 		zone.gameObject.SendMessage ("OnTriggerEnter");
-		Time.frameCount = 0;
 		GameObject.Frame ();
 		Assert.True (b.game.activeSelf);
 		Near (0.002, fill.fillAmount);
@@ -304,7 +312,8 @@ public class Jobs {
 		GameObject.Frame ();
 		Assert.False (b.game.activeSelf);
 		zone.gameObject.SendMessage ("OnTriggerEnter");
-		Time.frameCount = 499;
+		Frames (499);
+		Assert.Equal (0, b.score);
 		GameObject.Frame ();
 		Assert.Equal (1, b.score);
 		Assert.False (b.game.activeSelf);
