@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 public class health : MonoBehaviour {
 	public float healthp;
-	Image i;
+	Image healthbarimage;
 	public GameObject kaka,healthbar,b1,b2,b3,death;
 	public GameObject cam;
 	public Text deathr;
@@ -20,9 +20,9 @@ public class health : MonoBehaviour {
 		healthp = 3f;
 		greenometer = greenometergameobject.GetComponent <Image> ();
 		greenometer.fillAmount = 0;
-		i=healthbar.GetComponent<Image> ();
+		healthbarimage=healthbar.GetComponent<Image> ();
 		Time.timeScale=1f;
-		i.fillAmount = healthp;
+		healthbarimage.fillAmount = healthp;
 	}
 	void OnTriggerEnter(Collider col){
 		
@@ -39,7 +39,7 @@ public class health : MonoBehaviour {
 	void Update () {
 		st = st - Time.deltaTime;
 		// Death checks the fill from the previous frame, since fill is set at the end of Update.
-		if (i.fillAmount == 0) {
+		if (healthbarimage.fillAmount == 0) {
 			Destroy(player);
 			Destroy(boat);
 				
@@ -68,6 +68,6 @@ public class health : MonoBehaviour {
 			kaka.SetActive (true);
 		}
 		// Health above 1 is clipped here, so the first 64 hits from 3 do not show.
-		i.fillAmount = healthp;
+		healthbarimage.fillAmount = healthp;
 	}
 }

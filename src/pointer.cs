@@ -2,17 +2,17 @@ using UnityEngine;
 
 public class pointer : MonoBehaviour {
 	public bool raise;
-	bar a;
+	bar fillbar;
 	// Use this for initialization
 public GameObject ga;
 	void Start () {
-		a = ga.GetComponent<bar> ();
+		fillbar = ga.GetComponent<bar> ();
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		// Hides itself once the bar has completed a fill.
-		if (a.ind == true) {
+		if (fillbar.ind == true) {
 			gameObject.SetActive(false);
 		}
 	
