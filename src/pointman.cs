@@ -11,11 +11,11 @@ public class pointman : MonoBehaviour {
 		// Spawns every tenth frame, so the rate follows frame rate.
 		a++;
 
-		hanj ();
+		shoot ();
 	
 	}
 
-	void hanj(){
+	void shoot(){
 
 		if (a % 10==0) {
 			Instantiate(so,sp.transform.position,sp.transform.rotation);		
