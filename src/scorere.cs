@@ -27,18 +27,18 @@ public class scorere : MonoBehaviour {
 	
 	}
 
-	void OnTriggerEnter(Collider a){
-		if (a.gameObject.CompareTag ("coins")) {
+	void OnTriggerEnter(Collider col){
+		if (col.gameObject.CompareTag ("coins")) {
 						scoremain++;
-			Destroy(a.gameObject);
+			Destroy(col.gameObject);
 			t.text="Your Score: "+scoremain.ToString ();
 				}
-		if (a.gameObject.CompareTag ("coins1")) {
+		if (col.gameObject.CompareTag ("coins1")) {
 			scoremain=scoremain+5;
-			Destroy(a.gameObject);
+			Destroy(col.gameObject);
 			t.text="Your Score: "+scoremain.ToString ();
 		}
-		if (a.gameObject.CompareTag ("boat")) {
+		if (col.gameObject.CompareTag ("boat")) {
 			Time.timeScale=0;
 			// Total is time left plus 9 per coin; for 20 seconds and 4 coins that gives 56.
 			totsc=st+scoremain*9;
@@ -57,7 +57,7 @@ public class scorere : MonoBehaviour {
 			}
 		}
 		// A fall zeroes time and score, then shows the retry buttons.
-		if (a.gameObject.CompareTag ("fall")) {
+		if (col.gameObject.CompareTag ("fall")) {
 			butt.SetActive(true);
 			butt1.SetActive(true);
 			butt2.SetActive(true);
@@ -72,11 +72,9 @@ public class scorere : MonoBehaviour {
 			username=usernameif.text;
 			// Escaping keeps spaces and slashes in the name from breaking the path.
 			string usernamepath = System.Uri.EscapeDataString(username);
-			string nextuser = url+"/add/"+usernamepath;
-			WWW w= new WWW(nextuser);
+			new WWW(url+"/add/"+usernamepath);
 			// Score is appended straight after the name with no separator.
-			string finalstring=url+"/update/"+usernamepath+scoremain;
-			WWW ww= new WWW(finalstring);
+			new WWW(url+"/update/"+usernamepath+scoremain);
 		}
 		st = st - Time.deltaTime;
 		a.text = "Time left :" + st.ToString ("0");
