@@ -8,7 +8,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One test a job of shared/jobs.md, hosted on the engine stand-in. The engine's state is static, so all tests stay in this one class.
+// One test for each job the scripts offer, hosted on the engine stand-in. The engine's state is static, so all tests stay in this one class.
 public class Jobs {
 	public Jobs () {
 		GameObject.scene.Clear ();
